@@ -93,6 +93,7 @@ public class AccountControl : UserControl
     {
         if (string.IsNullOrEmpty(Account)) throw new Exception("Missing account!");
         var breaches = await Client.GetBreaches(Account);
+        Breaches = breaches;
         BreachCount = breaches.Length;
         if (BreachCount > 0)
         {
@@ -104,6 +105,8 @@ public class AccountControl : UserControl
             accountStatusLabel.Text = "Es wurden keine Datenlecks gefunden.";
             State = AccountState.Clean;
         }
+
+        BreachStatusUpdated?.Invoke(this, EventArgs.Empty);
     }
 
     protected override void Dispose(bool disposing)

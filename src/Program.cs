@@ -23,6 +23,17 @@ namespace WinIdentityInspector
             }))
             {
                 ApplicationConfiguration.Initialize();
+                Application.ThreadException += (sender, e) => ErrorDialog.ShowError(e.Exception);
+                Breaches.BreachConfig.Validate();
+
+                // Without a valid licence the activation window comes first; closing it without
+                // activating ends the program.
+                if (!new License.Manager().IsValid().GetAwaiter().GetResult())
+                {
+                    using var frmLicense = new FrmLicense();
+                    if (frmLicense.ShowDialog() != DialogResult.OK) return;
+                }
+
                 Application.Run(new FrmMain());
             }
         }

@@ -30,6 +30,29 @@ public record Breach
     [JsonPropertyName("attributes")] public Attributes Attributes { get; init; }
 
     [JsonPropertyName("data_classes")] public string[] DataClasses { get; init; }
+
+    /// <summary>
+    /// Copies every field the HIBP record shares with this one.
+    /// </summary>
+    public static Breach FromHibpBreach(HibpBreach breach) => new()
+    {
+        Name = breach.Name,
+        Title = breach.Title,
+        Description = breach.Description,
+        Domain = breach.Domain,
+        Count = breach.PwnCount,
+        LogoPath = breach.LogoPath,
+        Dates = new Dates { Breached = breach.BreachDate, Added = breach.AddedDate, Modified = breach.ModifiedDate },
+        Attributes = new Attributes
+        {
+            IsVerified = breach.IsVerified,
+            IsFabricated = breach.IsFabricated,
+            IsSensitive = breach.IsSensitive,
+            IsRetired = breach.IsRetired,
+            IsSpamList = breach.IsSpamList
+        },
+        DataClasses = breach.DataClasses
+    };
 }
 
 /// <summary>

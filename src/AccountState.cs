@@ -1,0 +1,7 @@
+namespace WinIdentityInspector;
+
+public enum AccountState
+{
+    Clean,
+    Breached
+}
