@@ -25,6 +25,12 @@ public class Client : ILicenseClient, IDisposable
     private Uri GetUrl(string uri)
     {
         var url = "https://api.cyralin.net/api";
+        // The LicenseApiUrl setting, when set, takes the place of that address.
+        var configured = System.Configuration.ConfigurationManager.AppSettings["LicenseApiUrl"];
+        if (!string.IsNullOrWhiteSpace(configured))
+        {
+            url = configured;
+        }
 
         if (IsDebug)
         {
