@@ -1,0 +1,83 @@
+using System.Collections.Specialized;
+using System.Configuration;
+using System.Net.Http;
+using WinIdentityInspector.Breaches;
+using WinIdentityInspector.Properties;
+
+namespace WinIdentityInspector.Tests;
+
+[Collection("stand-ins")]
+public class BreachLookupTests : IDisposable
+{
+    private readonly NameValueCollection saved = new(ConfigurationManager.AppSettings);
+
+    public BreachLookupTests()
+    {
+        new BreachCache().ClearCache();
+    }
+
+    [Fact]
+    public async Task TheCachedListAnswersByDomain_AndWithinTheMaxAgeNeedsNoServer()
+    {
+        var found = await new Client().GetBreaches("anna@shopwelt.example");
+
+        Assert.Equal(new[] { "ShopWelt2024", "ShopWeltForum", "ShopWelt" }, found.Select(b => b.Name));
+        Assert.Equal(340000, found[0].Count);
+        Assert.Equal(5, (await new BreachCache().LoadBreachesAsync()).Length);
+
+        AppSettings.Set("HibpApiBaseUrl", "http://127.0.0.1:9");
+        Assert.Equal(3, (await new Client().GetBreaches("anna@shopwelt.example")).Length);
+        Assert.Empty(await new Client().GetBreaches("ben@altmail.example"));
+        Assert.Empty(await new Client().GetBreaches("carla@clean.example"));
+    }
+
+    [Fact]
+    public async Task TheLegacyBackendAsksPerAddressWithTheKey()
+    {
+        AppSettings.Set("UseLegacyBackend", "true");
+        AppSettings.Set("HibpApiKey", "test-key");
+
+        Assert.Equal(new[] { "AltMail", "Spielzone" }, (await new Client().GetBreaches("Ben@AltMail.example")).Select(b => b.Name));
+        Assert.Empty(await new Client().GetBreaches("carla@clean.example"));
+
+        AppSettings.Set("HibpApiKey", "");
+        await Assert.ThrowsAsync<HttpRequestException>(() => new Client().GetBreaches("ben@altmail.example"));
+    }
+
+    [Fact]
+    public void TheMainWindowShowsEachStoredAddressWithItsResult()
+    {
+        var accounts = Settings.Default.Accounts;
+        Settings.Default.Accounts = new StringCollection { "anna@shopwelt.example", "carla@clean.example" };
+        try
+        {
+            // As under Application.Run, the lookups finish on this thread's message loop.
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            using var form = new FrmMain();
+            form.Show();
+            var entries = form.Controls.Find("accountsPanel", true).Single().Controls.OfType<AccountControl>().ToArray();
+            var updated = new List<object>();
+            foreach (var entry in entries)
+                entry.BreachStatusUpdated += (sender, e) => updated.Add(sender);
+            for (var end = DateTime.Now.AddSeconds(20); updated.Count < 2 && DateTime.Now < end;)
+                Application.DoEvents();
+
+            Assert.Equal(2, updated.Count);
+            Assert.All(entries, entry => Assert.Contains(entry, updated));
+            Assert.Equal(new[] { 3, 0 }, entries.Select(e => e.BreachCount));
+            Assert.Equal(new[] { AccountState.Breached, AccountState.Clean }, entries.Select(e => e.State).ToArray());
+            Assert.Equal(new[] { "Achtung! Sicherheitsrisiko erkannt.", "Es wurden keine Datenlecks gefunden." },
+                entries.Select(e => e.Controls.Find("accountStatusLabel", false).Single().Text));
+        }
+        finally
+        {
+            Settings.Default.Accounts = accounts;
+        }
+    }
+
+    public void Dispose()
+    {
+        foreach (string key in saved)
+            AppSettings.Set(key, saved[key]);
+    }
+}
