@@ -50,7 +50,7 @@ namespace WinIdentityInspector {
             windowTitlePanel.Location = new System.Drawing.Point(0, 0);
             windowTitlePanel.Name = "windowTitlePanel";
             windowTitlePanel.ShadowDecoration.CustomizableEdges = customizableEdges2;
-            windowTitlePanel.Size = new System.Drawing.Size(500, 40);
+            windowTitlePanel.Size = new System.Drawing.Size(520, 40);
             windowTitlePanel.TabIndex = 0;
             // 
             // windowTitleIcon
@@ -81,7 +81,7 @@ namespace WinIdentityInspector {
             controlBoxClose.CustomizableEdges = customizableEdges3;
             controlBoxClose.FillColor = System.Drawing.Color.FromArgb(139, 152, 166);
             controlBoxClose.IconColor = System.Drawing.Color.White;
-            controlBoxClose.Location = new System.Drawing.Point(458, 9);
+            controlBoxClose.Location = new System.Drawing.Point(478, 9);
             controlBoxClose.Name = "controlBoxClose";
             controlBoxClose.ShadowDecoration.CustomizableEdges = customizableEdges4;
             controlBoxClose.Size = new System.Drawing.Size(30, 20);
@@ -107,7 +107,7 @@ namespace WinIdentityInspector {
             accountsPanel.Location = new System.Drawing.Point(0, 40);
             accountsPanel.Name = "accountsPanel";
             accountsPanel.Padding = new System.Windows.Forms.Padding(9);
-            accountsPanel.Size = new System.Drawing.Size(500, 320);
+            accountsPanel.Size = new System.Drawing.Size(520, 320);
             accountsPanel.TabIndex = 1;
             accountsPanel.WrapContents = false;
             // 
@@ -116,7 +116,7 @@ namespace WinIdentityInspector {
             AutoScaleDimensions = new System.Drawing.SizeF(7F, 15F);
             AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             BackColor = System.Drawing.Color.FromArgb(0, 38, 52);
-            ClientSize = new System.Drawing.Size(500, 360);
+            ClientSize = new System.Drawing.Size(520, 360);
             Controls.Add(accountsPanel);
             Controls.Add(windowTitlePanel);
             FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
