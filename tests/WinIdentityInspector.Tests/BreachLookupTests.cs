@@ -51,8 +51,12 @@ public class BreachLookupTests : IDisposable
         Settings.Default.Accounts = new StringCollection { "anna@shopwelt.example", "carla@clean.example" };
         try
         {
-            // As under Application.Run, the lookups finish on this thread's message loop.
-            System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            // As under Application.Run, the lookups finish on this thread's loop. Mono's
+            // WindowsFormsSynchronizationContext posts to the thread that first made a control,
+            // which need not be this one, so the loop runs what is posted itself.
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            var loop = new LoopContext();
+            System.Threading.SynchronizationContext.SetSynchronizationContext(loop);
             using var form = new FrmMain();
             form.Show();
             var entries = form.Controls.Find("accountsPanel", true).Single().Controls.OfType<AccountControl>().ToArray();
@@ -60,7 +64,11 @@ public class BreachLookupTests : IDisposable
             foreach (var entry in entries)
                 entry.BreachStatusUpdated += (sender, e) => updated.Add(sender);
             for (var end = DateTime.Now.AddSeconds(20); updated.Count < 2 && DateTime.Now < end;)
+            {
+                while (loop.Posted.TryTake(out var posted))
+                    posted();
                 Application.DoEvents();
+            }
 
             Assert.Equal(2, updated.Count);
             Assert.All(entries, entry => Assert.Contains(entry, updated));
@@ -71,8 +79,17 @@ public class BreachLookupTests : IDisposable
         }
         finally
         {
+            System.Threading.SynchronizationContext.SetSynchronizationContext(null);
+            WindowsFormsSynchronizationContext.AutoInstall = true;
             Settings.Default.Accounts = accounts;
         }
+    }
+
+    private sealed class LoopContext : System.Threading.SynchronizationContext
+    {
+        public readonly System.Collections.Concurrent.BlockingCollection<Action> Posted = new();
+
+        public override void Post(System.Threading.SendOrPostCallback d, object state) => Posted.Add(() => d(state));
     }
 
     public void Dispose()
