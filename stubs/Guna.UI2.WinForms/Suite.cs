@@ -37,7 +37,6 @@ namespace Guna.UI2.WinForms.Enums
 {
     public enum ShadowMode
     {
-        Rectangle,
         Circle
     }
 }
@@ -46,18 +45,13 @@ namespace Guna.UI2.WinForms
 {
     public enum MessageDialogStyle
     {
-        Default,
-        Light,
-        Dark
+        Light
     }
 
     /// <summary>Shares its values with MessageBoxIcon, so Guna2MessageDialog hands it on as is.</summary>
     public enum MessageDialogIcon
     {
-        None = MessageBoxIcon.None,
         Information = MessageBoxIcon.Information,
-        Question = MessageBoxIcon.Question,
-        Warning = MessageBoxIcon.Warning,
-        Error = MessageBoxIcon.Error
+        Warning = MessageBoxIcon.Warning
     }
 }
