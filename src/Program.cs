@@ -13,6 +13,9 @@ namespace WinIdentityInspector
             using (SentrySdk.Init(o =>
             {
                 o.Dsn = "https://YOUR_SENTRY_KEY@sentry.cyralin.de/4";
+                // The SentryDsn setting, when set, takes the place of that DSN.
+                var configuredDsn = System.Configuration.ConfigurationManager.AppSettings["SentryDsn"];
+                if (!string.IsNullOrWhiteSpace(configuredDsn)) o.Dsn = configuredDsn;
                 #if DEBUG
                 o.Debug = true;
                 #else
