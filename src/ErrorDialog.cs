@@ -343,7 +343,7 @@ namespace WinIdentityInspector
             // 
             // btnOK
             // 
-            btnOK.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
+            btnOK.Anchor = AnchorStyles.Top | AnchorStyles.Right;
             btnOK.CustomizableEdges = customizableEdges5;
             btnOK.DisabledState.BorderColor = Color.DarkGray;
             btnOK.DisabledState.CustomBorderColor = Color.DarkGray;
@@ -362,7 +362,7 @@ namespace WinIdentityInspector
             // 
             // btnShowDetails
             // 
-            btnShowDetails.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+            btnShowDetails.Anchor = AnchorStyles.Top | AnchorStyles.Left;
             btnShowDetails.CustomizableEdges = customizableEdges7;
             btnShowDetails.DisabledState.BorderColor = Color.DarkGray;
             btnShowDetails.DisabledState.CustomBorderColor = Color.DarkGray;
@@ -381,7 +381,7 @@ namespace WinIdentityInspector
             // 
             // pnlDetails
             // 
-            pnlDetails.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+            pnlDetails.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
             pnlDetails.Controls.Add(txtErrorDetails);
             pnlDetails.Controls.Add(btnCopyToClipboard);
             pnlDetails.CustomizableEdges = customizableEdges1;

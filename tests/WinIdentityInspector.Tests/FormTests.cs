@@ -43,6 +43,9 @@ public class FormTests
         button.PerformClick();
         Assert.True(panel.Visible);
         Assert.Equal(487, dialog.Height);
+        // The buttons stay above the opened panel, and the panel with its copy button inside the window.
+        Assert.All(new[] { "btnOK", "btnShowDetails" }, name => Assert.True(dialog.Controls.Find(name, true).Single().Bottom <= panel.Top));
+        Assert.True(panel.Bottom <= dialog.ClientSize.Height);
         button.PerformClick();
         Assert.False(panel.Visible);
         Assert.Equal(227, dialog.Height);
