@@ -87,26 +87,33 @@ public class AccountControl : UserControl
 
     /// <summary>
     /// Starts the lookup and returns at the first await, so the count, message and icon change only
-    /// when the lookup completes. Throws when Account is null or empty.
+    /// when the lookup completes. A missing Account or a failed lookup is shown in ErrorDialog.
     /// </summary>
     public async void UpdateBreachStatus()
     {
-        if (string.IsNullOrEmpty(Account)) throw new Exception("Missing account!");
-        var breaches = await Client.GetBreaches(Account);
-        Breaches = breaches;
-        BreachCount = breaches.Length;
-        if (BreachCount > 0)
+        try
         {
-            accountStatusLabel.Text = "Achtung! Sicherheitsrisiko erkannt.";
-            State = AccountState.Breached;
-        }
-        else
-        {
-            accountStatusLabel.Text = "Es wurden keine Datenlecks gefunden.";
-            State = AccountState.Clean;
-        }
+            if (string.IsNullOrEmpty(Account)) throw new Exception("Missing account!");
+            var breaches = await Client.GetBreaches(Account);
+            Breaches = breaches;
+            BreachCount = breaches.Length;
+            if (BreachCount > 0)
+            {
+                accountStatusLabel.Text = "Achtung! Sicherheitsrisiko erkannt.";
+                State = AccountState.Breached;
+            }
+            else
+            {
+                accountStatusLabel.Text = "Es wurden keine Datenlecks gefunden.";
+                State = AccountState.Clean;
+            }
 
-        BreachStatusUpdated?.Invoke(this, EventArgs.Empty);
+            BreachStatusUpdated?.Invoke(this, EventArgs.Empty);
+        }
+        catch (Exception ex)
+        {
+            ErrorDialog.ShowError(ex);
+        }
     }
 
     protected override void Dispose(bool disposing)

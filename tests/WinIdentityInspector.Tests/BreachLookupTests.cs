@@ -47,8 +47,56 @@ public class BreachLookupTests : IDisposable
     [Fact]
     public void TheMainWindowShowsEachStoredAddressWithItsResult()
     {
-        var accounts = Settings.Default.Accounts;
-        Settings.Default.Accounts = new StringCollection { "anna@shopwelt.example", "carla@clean.example" };
+        WithMainWindow(new[] { "anna@shopwelt.example", "carla@clean.example" }, (entries, runUntil) =>
+        {
+            var updated = new List<object>();
+            foreach (var entry in entries)
+                entry.BreachStatusUpdated += (sender, e) => updated.Add(sender);
+            runUntil(() => updated.Count >= 2);
+
+            Assert.Equal(2, updated.Count);
+            Assert.All(entries, entry => Assert.Contains(entry, updated));
+            Assert.Equal(new[] { 3, 0 }, entries.Select(e => e.BreachCount));
+            Assert.Equal(new[] { AccountState.Breached, AccountState.Clean }, entries.Select(e => e.State).ToArray());
+            Assert.Equal(new[] { "Achtung! Sicherheitsrisiko erkannt.", "Es wurden keine Datenlecks gefunden." },
+                entries.Select(e => e.Controls.Find("accountStatusLabel", false).Single().Text));
+        });
+    }
+
+    [Fact]
+    public void AFailedLookupIsShownInTheErrorDialog()
+    {
+        AppSettings.Set("HibpApiBaseUrl", "http://127.0.0.1:9");
+        var shown = new List<string>();
+        // Closes each ErrorDialog, keeping its details, as its modal loop runs.
+        using var closer = new Timer { Interval = 100, Enabled = true };
+        closer.Tick += (sender, e) =>
+        {
+            foreach (var dialog in Application.OpenForms.OfType<ErrorDialog>().ToArray())
+            {
+                shown.Add(dialog.Controls.Find("txtErrorDetails", true).Single().Text);
+                dialog.Close();
+            }
+        };
+
+        WithMainWindow(new[] { "anna@shopwelt.example" }, (entries, runUntil) =>
+        {
+            var updated = false;
+            entries[0].BreachStatusUpdated += (sender, e) => updated = true;
+            runUntil(() => shown.Count > 0);
+
+            Assert.StartsWith("Fehlertyp: HttpRequestException", Assert.Single(shown));
+            Assert.False(updated);
+        });
+    }
+
+    // Shows the main window with these stored addresses and hands its entries to test, with a way to
+    // run the window's loop until a condition holds or 20 s pass.
+    private static void WithMainWindow(string[] accounts, Action<AccountControl[], Action<Func<bool>>> test)
+    {
+        var saved = Settings.Default.Accounts;
+        Settings.Default.Accounts = new StringCollection();
+        Settings.Default.Accounts.AddRange(accounts);
         try
         {
             // As under Application.Run, the lookups finish on this thread's loop. Mono's
@@ -59,29 +107,21 @@ public class BreachLookupTests : IDisposable
             System.Threading.SynchronizationContext.SetSynchronizationContext(loop);
             using var form = new FrmMain();
             form.Show();
-            var entries = form.Controls.Find("accountsPanel", true).Single().Controls.OfType<AccountControl>().ToArray();
-            var updated = new List<object>();
-            foreach (var entry in entries)
-                entry.BreachStatusUpdated += (sender, e) => updated.Add(sender);
-            for (var end = DateTime.Now.AddSeconds(20); updated.Count < 2 && DateTime.Now < end;)
+            test(form.Controls.Find("accountsPanel", true).Single().Controls.OfType<AccountControl>().ToArray(), done =>
             {
-                while (loop.Posted.TryTake(out var posted))
-                    posted();
-                Application.DoEvents();
-            }
-
-            Assert.Equal(2, updated.Count);
-            Assert.All(entries, entry => Assert.Contains(entry, updated));
-            Assert.Equal(new[] { 3, 0 }, entries.Select(e => e.BreachCount));
-            Assert.Equal(new[] { AccountState.Breached, AccountState.Clean }, entries.Select(e => e.State).ToArray());
-            Assert.Equal(new[] { "Achtung! Sicherheitsrisiko erkannt.", "Es wurden keine Datenlecks gefunden." },
-                entries.Select(e => e.Controls.Find("accountStatusLabel", false).Single().Text));
+                for (var end = DateTime.Now.AddSeconds(20); !done() && DateTime.Now < end;)
+                {
+                    while (loop.Posted.TryTake(out var posted))
+                        posted();
+                    Application.DoEvents();
+                }
+            });
         }
         finally
         {
             System.Threading.SynchronizationContext.SetSynchronizationContext(null);
             WindowsFormsSynchronizationContext.AutoInstall = true;
-            Settings.Default.Accounts = accounts;
+            Settings.Default.Accounts = saved;
         }
     }
 
